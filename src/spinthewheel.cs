@@ -104,6 +104,7 @@ public class spinthewheel : MonoBehaviour
         unlock10.SetActive(false);
         unlock20.SetActive(false);
         unlock30.SetActive(false);
+        unlock40.SetActive(false);
 
         // "currentlevel" must hold a decimal integer or int.Parse throws FormatException; the same
         // parse is repeated in every method and on every frame.
