@@ -77,11 +77,7 @@ namespace UnityEngine
             }
         }
 
-        internal static void Awake(MonoBehaviour behaviour)
-        {
-            behaviour.awoken = true;
-            Call(behaviour, "Awake");
-        }
+        internal static void Awake(MonoBehaviour behaviour) => Call(behaviour, "Awake");
 
         internal static void Run(MonoBehaviour owner, IEnumerator body)
         {
@@ -106,10 +102,6 @@ namespace UnityEngine
         {
             foreach (var behaviour in Live().Where(b => !b.started))
             {
-                if (!behaviour.awoken)
-                {
-                    Awake(behaviour);
-                }
                 behaviour.started = true;
                 Call(behaviour, "Start");
             }

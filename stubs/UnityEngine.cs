@@ -85,7 +85,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool awoken, started;
+        internal bool started;
 
         /// <summary>Runs the routine at once up to its first yield; the player loop resumes it.</summary>
         public void StartCoroutine(IEnumerator routine) => Engine.Run(this, routine);
