@@ -61,11 +61,8 @@ namespace UnityEngine
             }
             foreach (var routine in routines.ToList())
             {
-                if (routine.owner.destroyed)
-                {
-                    routines.Remove(routine);
-                }
-                else if (routine.owner.gameObject.activeSelf && time >= routine.until && !Step(routine))
+                if (routine.owner.destroyed
+                    || routine.owner.gameObject.activeSelf && time >= routine.until && !Step(routine))
                 {
                     routines.Remove(routine);
                 }
