@@ -220,9 +220,7 @@ public class mainmenuload : MonoBehaviour
         PlayerPrefs.SetInt("wheelspeed40", 400);
         PlayerPrefs.SetInt("innerspeed40", 500);
         PlayerPrefs.SetInt("stage40stars", 0);
-        // This writes best36 again, so no best40 key is set here; a GetFloat on best40 falls back
-        // to its default until something saves it.
-        PlayerPrefs.SetFloat("best36", 0);
+        PlayerPrefs.SetFloat("best40", 0);
 
         // Stage 41 is set twice in a row; the second block writes the same values and adds
         // nothing.

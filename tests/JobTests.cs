@@ -29,6 +29,7 @@ public class JobTests : GameTest
         Engine.Load(MainMenu);
         Assert.Equal(125, PlayerPrefs.GetInt("wheelspeed6"));
         Assert.Equal(450, PlayerPrefs.GetInt("innerspeed31"));
+        Assert.Equal(0, PlayerPrefs.GetFloat("best40", -1));
         Assert.Equal(1, PlayerPrefs.GetInt("stage46lock"));
         Assert.Equal("false", PlayerPrefs.GetString("clear40"));
         Assert.Equal("1", PlayerPrefs.GetString("currentlevel"));
