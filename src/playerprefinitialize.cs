@@ -1,14 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Writes starting progress unconditionally on every Start, with no first-run check, so it wipes
-/// progress whenever its scene loads.
+/// Writes starting progress on Start, but only while "gamefirstrun" is not "false", so progress
+/// is kept when its scene loads again.
 /// </summary>
 public class playerprefinitialize : MonoBehaviour
 {
     // Start is called before the first frame update
     void Start()
     {
+        if (PlayerPrefs.GetString("gamefirstrun", "true") == "false")
+        {
+            return;
+        }
         // These settings are then written a second time just below; the repeat writes the same
         // values.
         PlayerPrefs.SetString("gamefirstrun", "false");
@@ -44,7 +48,7 @@ public class playerprefinitialize : MonoBehaviour
         PlayerPrefs.SetFloat("best5", 0);
 
         // Unlike the main menu setup, stages 6 to 10 get speed 100 here, not 125; whichever runs
-        // last decides the stored value.
+        // first decides the stored value.
         PlayerPrefs.SetInt("wheelspeed6", 100);
         PlayerPrefs.SetInt("stage6stars", 0);
         PlayerPrefs.SetFloat("best6", 0);

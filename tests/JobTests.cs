@@ -225,7 +225,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void PlayerPrefInitializeResetsStagesOneToThirtyOne()
+    public void PlayerPrefInitializeSeedsStagesOneToThirtyOneOnce()
     {
         PlayerPrefs.SetInt("starscollected", 9);
         PlayerPrefs.SetInt("stage5stars", 3);
@@ -237,5 +237,10 @@ public class JobTests : GameTest
         Assert.Equal(0, PlayerPrefs.GetInt("stage5stars"));
         Assert.Equal(1, PlayerPrefs.GetInt("stage31lock"));
         Assert.Equal(2, PlayerPrefs.GetInt("stage40stars"));
+
+        PlayerPrefs.SetInt("stage5stars", 3);
+        new GameObject("init again").AddComponent<playerprefinitialize>();
+        Engine.Frame(Program.FrameTime);
+        Assert.Equal(3, PlayerPrefs.GetInt("stage5stars"));
     }
 }
