@@ -54,53 +54,63 @@ public class splashscript : MonoBehaviour
 
         Color objColor = s1.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s1.GetComponent<Renderer>().material.color = objColor;
         yield return new WaitForSeconds(1);
 
         _audioSource.Play();
         objColor = s2.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s2.GetComponent<Renderer>().material.color = objColor;
         s1.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
 
         objColor = s3.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s3.GetComponent<Renderer>().material.color = objColor;
         s2.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s4.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s4.GetComponent<Renderer>().material.color = objColor;
         s3.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s5.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s5.GetComponent<Renderer>().material.color = objColor;
         s4.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s6.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s6.GetComponent<Renderer>().material.color = objColor;
         s5.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s7.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s7.GetComponent<Renderer>().material.color = objColor;
         s6.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s8.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s8.GetComponent<Renderer>().material.color = objColor;
         s7.SetActive(false);
 
         yield return new WaitForSeconds(0.05f);
         objColor = s9.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s9.GetComponent<Renderer>().material.color = objColor;
         s8.SetActive(false);
 
 
         yield return new WaitForSeconds(0.05f);
         objColor = s10.GetComponent<Renderer>().material.color;
         objColor.a = trans;
+        s10.GetComponent<Renderer>().material.color = objColor;
         s9.SetActive(false);
 
         yield return new WaitForSeconds(0.054f);
