@@ -3,6 +3,8 @@ using GoogleMobileAds.Api;
 
 public class AdScript : MonoBehaviour
 {
+    private BannerView bannerView;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -16,10 +18,14 @@ public class AdScript : MonoBehaviour
     {
         string id = "YOUR_ADMOB_BANNER_AD_UNIT_ID";
         AdRequest request = new AdRequest.Builder().Build();
-        // The banner is held only in this local, so no other code here can hide or destroy it
-        // later.
-        BannerView bannerView = new BannerView(id, AdSize.SmartBanner, AdPosition.Bottom);
+        // The banner is kept in a field, so OnDestroy can destroy it.
+        bannerView = new BannerView(id, AdSize.SmartBanner, AdPosition.Bottom);
         bannerView.LoadAd(request);
+    }
+
+    void OnDestroy()
+    {
+        bannerView.Destroy();
     }
 
     // Update is called once per frame

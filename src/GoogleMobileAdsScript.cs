@@ -35,6 +35,11 @@ public class GoogleMobileAdsScript : MonoBehaviour
         
     }
 
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
+
 
     void RequestBanner()
     {

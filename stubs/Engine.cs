@@ -76,6 +76,8 @@ namespace UnityEngine
 
         internal static void Awake(MonoBehaviour behaviour) => Call(behaviour, "Awake");
 
+        internal static void OnDestroy(MonoBehaviour behaviour) => Call(behaviour, "OnDestroy");
+
         internal static void Run(MonoBehaviour owner, IEnumerator body)
         {
             var routine = new Routine { owner = owner, body = body };

@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api): it shows no ad. LoadAd logs one
-// line naming the ad unit, the size and the position, and keeps the banner where a test can read it.
+// line naming the ad unit, the size and the position, and keeps the banner where a test can read it;
+// Destroy logs a line.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -56,6 +57,8 @@ namespace GoogleMobileAds.Api
             loaded = this;
             Console.WriteLine("ad: banner " + adUnitId + ", " + size + ", " + position);
         }
+
+        public void Destroy() => Console.WriteLine("ad: banner " + adUnitId + " destroyed");
     }
 
     public class RewardBasedVideoAd

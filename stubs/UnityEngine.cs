@@ -15,12 +15,16 @@ namespace UnityEngine
         public string name;
         internal bool destroyed;
 
-        /// <summary>Destroys at once: the object gets no more calls and compares equal to null.</summary>
+        /// <summary>
+        /// Destroys at once: OnDestroy runs for the scripts that have started, then the object gets no
+        /// more calls and compares equal to null.
+        /// </summary>
         public static void Destroy(Object obj)
         {
             obj.destroyed = true;
             if (obj is GameObject gameObject)
             {
+                gameObject.components.OfType<MonoBehaviour>().Where(b => b.started).ToList().ForEach(Engine.OnDestroy);
                 gameObject.components.ForEach(c => c.destroyed = true);
                 Engine.objects.Remove(gameObject);
             }
