@@ -43,15 +43,15 @@ public class mainmenuscript : MonoBehaviour
     {
         _audioSource.Play();
         // Throws a FormatException if the stored string is not a whole number.
-        int x = int.Parse(PlayerPrefs.GetString("currentlevel", "1"));
+        int currentlevel = int.Parse(PlayerPrefs.GetString("currentlevel", "1"));
         // Sends play back to the first stage of the current block of ten, so 14 becomes 11 and 27
         // becomes 21. Values above 30 pass through unchanged.
-        if(x <= 10)
+        if(currentlevel <= 10)
         {
             PlayerPrefs.SetString("currentlevel", "1");
-        } else if (x <= 20) {
+        } else if (currentlevel <= 20) {
             PlayerPrefs.SetString("currentlevel", "11");
-        } else if (x <= 30) {
+        } else if (currentlevel <= 30) {
             PlayerPrefs.SetString("currentlevel", "21");
         }
 

@@ -353,9 +353,9 @@ public class spinthewheel : MonoBehaviour
         spinwheel.transform.eulerAngles = new Vector3(0, 0, randomangle);
         spinning = true;
 
-        int num = int.Parse(PlayerPrefs.GetString("currentlevel"));
+        int stageindex = int.Parse(PlayerPrefs.GetString("currentlevel"));
 
-        if (num >= 31 && num <= 41)
+        if (stageindex >= 31 && stageindex <= 41)
         {
             randomangle = UnityEngine.Random.Range(-180, 180);
             innerwheel.transform.eulerAngles = new Vector3(0, 0, randomangle);
@@ -371,7 +371,7 @@ public class spinthewheel : MonoBehaviour
     void Update()
     {
         string stage = PlayerPrefs.GetString("currentlevel");
-        string stage_ = "wheelspeed" + stage;
+        string wheelspeedkey = "wheelspeed" + stage;
         float innerspeed = 0;
 
         int stageindex = int.Parse(stage);
@@ -382,7 +382,7 @@ public class spinthewheel : MonoBehaviour
         }
 
         // determine the speed
-        spinspeed = PlayerPrefs.GetInt(stage_, 150);
+        spinspeed = PlayerPrefs.GetInt(wheelspeedkey, 150);
 
         if (spinning)
         {
